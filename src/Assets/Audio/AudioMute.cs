@@ -22,14 +22,14 @@ public class AudioMute : MonoBehaviour {
 	void Update () {
 		if (AudioListener.pause == true) 
         {
-			audioMute.GetComponent<Button> ().image.sprite = mute2;
+			audioMute.image.sprite = mute2;
 			PlayerPrefs.SetInt ("audiomute", 1);
 
 		} 
 
         else 
         {
-			audioMute.GetComponent<Button> ().image.sprite = mute1;
+			audioMute.image.sprite = mute1;
 			PlayerPrefs.SetInt ("audiomute", 0);
 		}
 	}
